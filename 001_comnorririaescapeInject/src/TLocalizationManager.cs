@@ -1,0 +1,103 @@
+using System.IO;
+using Newtonsoft.Json;
+using UnityEngine;
+using System.Collections.Generic;
+using System.Collections;
+
+namespace com.norriria.escapeInject
+{
+	public class TLocalizationManager : TMonoSingleton<TLocalizationManager>
+	{
+		public Dictionary<string, string> StringDict = new Dictionary<string, string>();
+
+		/// <summary>
+		/// Field initializers run before the constructor body, so this path is already set when
+		/// LoadTSaveData runs.
+		/// </summary>
+		public string jsonWritePATH = Application.persistentDataPath + "//languageData.json";
+
+
+		public TLocalizationManager()
+		{
+			LoadTSaveData();
+		}
+
+		public void Init()
+		{
+			Debug.Log("localization init");
+		}
+
+
+		/// <summary>
+		/// An existing key gets its value overwritten silently; only new keys are logged.
+		/// </summary>
+		public void AddItem(string m_key,string m_value)
+		{
+			if(StringDict.ContainsKey(m_key))
+			{
+				StringDict[m_key] = m_value;
+				return;
+			}
+			Debug.Log(string.Format("adding item {0}",m_key));
+			StringDict.Add(m_key, m_value);
+		}
+
+
+		//共用
+
+		public void LoadTSaveData()
+		{
+			if(File.Exists(jsonWritePATH))
+			{
+				Debug.LogWarning(string.Format("reading localization data from:{0}", jsonWritePATH));
+				string friendlistJsonData = "";
+				StreamReader streamReader = File.OpenText(jsonWritePATH);
+				friendlistJsonData = streamReader.ReadToEnd();
+				streamReader.Close();
+				// Replaces the whole dictionary with the file contents, dropping anything added
+				// before loading.
+				StringDict = JsonConvert.DeserializeObject<Dictionary<string, string>>(friendlistJsonData);
+			}
+		}
+
+		public void SaveTSaveData()
+		{
+		}
+		//把info改成json格式
+		IEnumerator SaveLoop()
+		{
+			while (true)
+			{
+				// Serializes the entire dictionary each pass; CreateText truncates the file, so
+				// every write is a full rewrite, repeated every 20 seconds.
+				string s = JsonConvert.SerializeObject(StringDict);
+				StreamWriter streamwriter = new FileInfo(jsonWritePATH).CreateText();
+				streamwriter.Write(s);
+				streamwriter.Close();
+				yield return new WaitForSeconds(20f);
+			}
+		}
+
+
+		IEnumerator Save()
+		{
+			string s = JsonConvert.SerializeObject(StringDict);
+			StreamWriter streamwriter = new FileInfo(jsonWritePATH).CreateText();
+			streamwriter.Write(s);
+			streamwriter.Close();
+			yield return null;
+		}
+
+ 
+		void Start()
+		{
+		}
+		IEnumerator Wait(float t)
+		{
+			yield return new WaitForSeconds(t);
+		}
+	}
+
+
+
+}
