@@ -62,6 +62,7 @@ namespace com.norriria.escapeInject
 
 		public void SaveTSaveData()
 		{
+			StartCoroutine(Save());
 		}
 		//把info改成json格式
 		IEnumerator SaveLoop()
@@ -91,6 +92,7 @@ namespace com.norriria.escapeInject
  
 		void Start()
 		{
+			StartCoroutine(SaveLoop());
 		}
 		IEnumerator Wait(float t)
 		{

@@ -1,0 +1,97 @@
+// Stand-ins for Unity's Time, Debug (prints), Application (a data folder on this machine),
+// PlayerPrefs (kept in memory), Resources (files beside the program) and SceneManager.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+	public static class Time
+	{
+		public static float time { get; internal set; }
+
+		public static float deltaTime { get; internal set; }
+	}
+
+	public static class Debug
+	{
+		public static void Log(object message)
+		{
+			Console.WriteLine(message);
+		}
+
+		public static void LogWarning(object message)
+		{
+			Console.WriteLine("warning: " + message);
+		}
+	}
+
+	public static class Application
+	{
+		/// <summary>A folder on this machine; a host or test may point it elsewhere.</summary>
+		public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "escape_data");
+	}
+
+	public static class PlayerPrefs
+	{
+		internal static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+		public static void SetString(string key, string value)
+		{
+			values[key] = value;
+		}
+
+		public static string GetString(string key, string default_value = "")
+		{
+			object value;
+			return values.TryGetValue(key, out value) && value is string ? (string)value : default_value;
+		}
+
+		public static void SetFloat(string key, float value)
+		{
+			values[key] = value;
+		}
+
+		public static float GetFloat(string key, float default_value = 0)
+		{
+			object value;
+			return values.TryGetValue(key, out value) && value is float ? (float)value : default_value;
+		}
+	}
+
+	public class TextAsset : Object
+	{
+		public string text { get; private set; }
+
+		public TextAsset(string text)
+		{
+			this.text = text;
+		}
+	}
+
+	public static class Resources
+	{
+		/// <summary>Reads Resources/path.txt beside the program; null when there is none.</summary>
+		public static T Load<T>(string path) where T : Object
+		{
+			string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".txt");
+			return File.Exists(file) ? new TextAsset(File.ReadAllText(file)) as T : null;
+		}
+	}
+}
+
+namespace UnityEngine.SceneManagement
+{
+	public static class SceneManager
+	{
+		/// <summary>The scene last loaded, for the host to build; null when none is pending.</summary>
+		public static string loaded { get; set; }
+
+		/// <summary>Destroys every object not kept by DontDestroyOnLoad and records the scene's name.</summary>
+		public static void LoadScene(string name)
+		{
+			Engine.LoadScene();
+			loaded = name;
+		}
+	}
+}
