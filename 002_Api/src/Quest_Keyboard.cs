@@ -7,9 +7,9 @@ public class Quest_Keyboard : MonoBehaviour
     public string[] answer_text;
 
     [SerializeField]
-    UnityEvent clear;
+    protected UnityEvent clear;
     [SerializeField]
-    UnityEvent ng;
+    protected UnityEvent ng;
 
     public void TextInput(string text)
     {

@@ -38,6 +38,10 @@ namespace UnityEngine
 			Input.mousePosition = Input.acceleration = Vector3.zero;
 			PlayerPrefs.values.Clear();
 			SceneManagement.SceneManager.loaded = null;
+			AudioController.Reset();
+			Ad.Extension.AdInterstitial.Reset();
+			Act.ActData.Reset();
+			ActTransmission.DataTransmission.posted.Clear();
 		}
 
 		public static void Step(float delta = 0.02f)

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace EscapeSystem
+{
+	public class HintTextDL : MonoBehaviour {
+	}
+
+	public class TextEvent {
+	}
+}

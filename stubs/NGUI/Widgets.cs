@@ -1,0 +1,44 @@
+// Stand-ins for NGUI's widgets: sprites with a name and color, labels with text, anchors and a
+// scroll view. Nothing is drawn.
+using UnityEngine;
+
+public class UIWidget : MonoBehaviour
+{
+	public Color color = Color.white;
+
+	public float alpha { get { return color.a; } set { color.a = value; } }
+}
+
+public class UISprite : UIWidget
+{
+	public string spriteName;
+}
+
+public class UI2DSprite : UIWidget
+{
+	public class AnchorPoint
+	{
+		public int absolute;
+	}
+
+	public readonly AnchorPoint topAnchor = new AnchorPoint();
+	public readonly AnchorPoint bottomAnchor = new AnchorPoint();
+}
+
+public class UILabel : UIWidget
+{
+	public enum Overflow { ShrinkContent, ClampContent, ResizeFreely, ResizeHeight }
+
+	public string text;
+	public Overflow overflowMethod;
+}
+
+public class UIScrollView : MonoBehaviour
+{
+	public Vector3 position { get; private set; }
+
+	public void ResetPosition()
+	{
+		position = Vector3.zero;
+	}
+}
