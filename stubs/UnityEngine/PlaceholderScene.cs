@@ -15,7 +15,8 @@ namespace UnityEngine
 		/// Every public or [SerializeField] field: GameObject -> a blank object named after the
 		/// field (st01_stick -> St01_Stick), a Component -> a blank object holding it, arrays ->
 		/// 12 entries (name_01 ...), [Serializable] types filled the same way, List -> empty,
-		/// UnityEvent -> empty. Strings, numbers and other values stay as they are.
+		/// UnityEvent -> empty, strings -> "" (as Unity keeps them). Numbers and other values stay
+		/// as they are.
 		/// </summary>
 		internal static void Fill(object target)
 		{
@@ -52,6 +53,9 @@ namespace UnityEngine
 			}
 			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) {
 				return Activator.CreateInstance(type);
+			}
+			if (type == typeof(string)) {
+				return string.Empty;
 			}
 			if (type == typeof(UnityEvent)) {
 				return new UnityEvent();
