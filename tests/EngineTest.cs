@@ -41,6 +41,17 @@ public abstract class EngineTest
 		Field<UnityEvent>(target, name).AddListener(call);
 	}
 
+	/// <summary>Holds the pointer on the object and lets go of it elsewhere.</summary>
+	protected static void Drag(GameObject obj, Vector3 to)
+	{
+		Engine.Press(obj);
+		Engine.Step();
+		Engine.Move(to, obj);
+		Engine.Step();
+		Engine.Release();
+		Engine.Step();
+	}
+
 	/// <summary>Presses and releases the pointer on the object.</summary>
 	protected static void Tap(GameObject obj)
 	{

@@ -56,16 +56,6 @@ public class GimmicTests : EngineTest
 		Assert.Equal(1, right);
 	}
 
-	static void Drag(GameObject piece, Vector3 to)
-	{
-		Engine.Press(piece);
-		Engine.Step();
-		Engine.Move(to, piece);
-		Engine.Step();
-		Engine.Release();
-		Engine.Step();
-	}
-
 	[Fact]
 	public void DragPuzzleIsRightWhenEveryAnswerPositionHoldsAPiece()
 	{
