@@ -16,7 +16,6 @@ public abstract class EngineTest
 		Engine.Reset();
 		GameEngine.stage_num = -1;
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "escape_test_" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(Application.persistentDataPath);
 	}
 
 	protected static T Scene<T>() where T : MonoBehaviour

@@ -129,10 +129,10 @@ namespace UnityEngine
 			pressed = null;
 		}
 
-		/// <summary>The active object of that name, or null.</summary>
+		/// <summary>The object of that name, an active one first; null when there is none.</summary>
 		public static GameObject Find(string name)
 		{
-			return objects.Find(o => o.activeSelf && o.name == name);
+			return objects.Find(o => o.activeSelf && o.name == name) ?? objects.Find(o => o.name == name);
 		}
 
 		/// <summary>A blank placeholder object: it makes any component asked of it.</summary>

@@ -1,4 +1,4 @@
-// Stand-ins for Unity's Time, Debug (prints), Application (a data folder on this machine),
+// Stand-ins for Unity's Time, Debug (prints to the error stream), Application (a data folder on this machine),
 // PlayerPrefs (kept in memory), Resources (files beside the program) and SceneManager.
 using System;
 using System.Collections.Generic;
@@ -17,19 +17,24 @@ namespace UnityEngine
 	{
 		public static void Log(object message)
 		{
-			Console.WriteLine(message);
+			Console.Error.WriteLine(message);
 		}
 
 		public static void LogWarning(object message)
 		{
-			Console.WriteLine("warning: " + message);
+			Console.Error.WriteLine("warning: " + message);
 		}
 	}
 
 	public static class Application
 	{
-		/// <summary>A folder on this machine; a host or test may point it elsewhere.</summary>
-		public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "escape_data");
+		static string data_path = Path.Combine(Path.GetTempPath(), "escape_data");
+
+		/// <summary>A folder on this machine, made when asked for; a host or test may point it elsewhere.</summary>
+		public static string persistentDataPath {
+			get { Directory.CreateDirectory(data_path); return data_path; }
+			set { data_path = value; }
+		}
 	}
 
 	public static class PlayerPrefs

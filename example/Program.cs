@@ -1,0 +1,146 @@
+// The host: plays Unity's part for the game's scripts. It builds a scene as a blank placeholder
+// scene, runs the player loop, prints each text that appears in the text window and each scene
+// that loads, and carries out one command a line from standard input.
+using System;
+using System.Collections;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+static class Program {
+
+	static GameManager game;
+	static string shown;
+
+	static int Main(string[] args){
+		GameEngine.SceneLoad(args.Length > 0 ? args[0] : "Opening");
+		BuildLoaded();
+		while(game != null){
+			string line = Console.ReadLine();
+			if(line == null){
+				break;
+			}
+			string[] words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+			if(words.Length == 0){
+				continue;
+			}
+			string error = Command(words[0], words.Length > 1 ? words[1].Trim() : string.Empty);
+			if(error != null){
+				Console.WriteLine("! " + error);
+			}
+			RunOn(30f, true);
+		}
+		return 0;
+	}
+
+	/// <summary>
+	/// Builds the scene the game loaded (Opening -> Opening, StageNN -> ManagerNN, Ending ->
+	/// Ending); with no script here for it, game is left null and the run ends.
+	/// </summary>
+	static void BuildLoaded(){
+		string scene = SceneManager.loaded;
+		SceneManager.loaded = null;
+		Console.WriteLine("== scene " + scene);
+		string script = scene.StartsWith("Stage") ? "Manager" + scene.Substring(5) : scene;
+		Type type = typeof(GameManager).Assembly.GetType(script);
+		if(type == null || !typeof(GameManager).IsAssignableFrom(type)){
+			Console.WriteLine("== no script here for " + scene + "; the run ends");
+			game = null;
+			return;
+		}
+		game = (GameManager)Engine.BuildScene(type);
+		shown = null;
+		RunOn(30f, true);
+	}
+
+	/// <summary>
+	/// Game time runs on for the limit, or until another scene loads, or (idle_stops) until
+	/// nothing waits.
+	/// </summary>
+	static void RunOn(float limit, bool idle_stops){
+		float end = Time.time + limit;
+		do {
+			Engine.Step();
+			Watch();
+		} while((Engine.Waiting || !idle_stops) && Time.time < end - 0.0001f && SceneManager.loaded == null);
+		if(SceneManager.loaded != null){
+			BuildLoaded();
+		}
+	}
+
+	static void Watch(){
+		string text = game != null && game.ui.tool.bottom.text_frame.activeSelf ? game.ui.text.label.text : null;
+		if(text != null && text != shown){
+			Console.WriteLine("> " + text.Replace("\n", "\n  "));
+		}
+		shown = text;
+	}
+
+	/// <summary>Carries out one command; the reason it can't, or null.</summary>
+	static string Command(string word, string rest){
+		int num;
+		switch(word){
+		case "tap":
+			GameObject obj = Engine.Find(rest) ?? Engine.Blank(rest);
+			if(!obj.activeSelf){
+				return rest + " is hidden";
+			}
+			Engine.Press(obj);
+			Engine.Step();
+			Engine.Release();
+			return null;
+		case "item":
+			if(!int.TryParse(rest, out num)){
+				return "item takes a number";
+			}
+			game.ItemSelect(num);
+			return null;
+		case "next":
+			if(!game.ui.tool.action.btn_tap.activeSelf){
+				return "the tap button is not shown";
+			}
+			game.TapBtnAction();
+			return null;
+		case "back":
+			if(!game.ui.tool.action.btn_back.activeSelf){
+				return "the back button is not shown";
+			}
+			game.BackBtnAction();
+			return null;
+		case "call":
+			return Call(rest);
+		case "set":
+			string[] pair = rest.Split(' ', 2);
+			FieldInfo field = game.GetType().GetField(pair[0]);
+			if(field == null || field.FieldType != typeof(string)){
+				return "no string field " + pair[0];
+			}
+			field.SetValue(game, pair.Length > 1 ? pair[1] : string.Empty);
+			return null;
+		case "wait":
+			float seconds;
+			if(!float.TryParse(rest, out seconds)){
+				return "wait takes a number of seconds";
+			}
+			RunOn(seconds, false);
+			return null;
+		default:
+			return "unknown command " + word + " (tap, item, next, back, call, set, wait)";
+		}
+	}
+
+	static string Call(string rest){
+		string[] words = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		int num = 0;
+		bool with_num = words.Length > 1 && int.TryParse(words[1], out num);
+		MethodInfo method = words.Length == 0 ? null : game.GetType().GetMethod(words[0], with_num ? new[] { typeof(int) } : Type.EmptyTypes);
+		if(method == null){
+			return "no public method " + rest;
+		}
+		var routine = method.Invoke(game, with_num ? new object[] { num } : null) as IEnumerator;
+		if(routine != null){
+			game.StartCoroutine(routine);
+		}
+		return null;
+	}
+}
