@@ -96,13 +96,13 @@ static class Program {
 			game.ItemSelect(num);
 			return null;
 		case "next":
-			if(!game.ui.tool.action.btn_tap.activeSelf){
+			if(!Shows(game.ui.tool.action.btn_tap)){
 				return "the tap button is not shown";
 			}
 			game.TapBtnAction();
 			return null;
 		case "back":
-			if(!game.ui.tool.action.btn_back.activeSelf){
+			if(!Shows(game.ui.tool.action.btn_back)){
 				return "the back button is not shown";
 			}
 			game.BackBtnAction();
@@ -127,6 +127,10 @@ static class Program {
 		default:
 			return "unknown command " + word + " (tap, item, next, back, call, set, wait)";
 		}
+	}
+
+	static bool Shows(GameObject button){
+		return game.ui.tool.action.obj.activeSelf && button.activeSelf;
 	}
 
 	static string Call(string rest){

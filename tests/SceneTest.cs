@@ -19,6 +19,11 @@ public abstract class SceneTest<T> : EngineTest where T : GameManager
 
 	protected bool TextShown { get { return game.ui.tool.bottom.text_frame.activeSelf; } }
 
+	bool Shows(GameObject button)
+	{
+		return game.ui.tool.action.obj.activeSelf && button.activeSelf;
+	}
+
 	protected void Tap(string name)
 	{
 		Tap(Engine.Find(name) ?? Engine.Blank(name));
@@ -33,22 +38,31 @@ public abstract class SceneTest<T> : EngineTest where T : GameManager
 	/// <summary>The text window's tap button; it must show.</summary>
 	protected void Next()
 	{
-		Assert.True(game.ui.tool.action.btn_tap.activeSelf, "no tap button for " + Text);
+		Assert.True(Shows(game.ui.tool.action.btn_tap), "no tap button for " + Text);
 		game.TapBtnAction();
 		Engine.RunUntilIdle();
 	}
 
 	protected void Back()
 	{
-		Assert.True(game.ui.tool.action.btn_back.activeSelf, "no back button for " + Text);
+		Assert.True(Shows(game.ui.tool.action.btn_back), "no back button for " + Text);
 		game.BackBtnAction();
 		Engine.RunUntilIdle();
+	}
+
+	/// <summary>Presses a scene's number buttons one after another.</summary>
+	protected void Press(System.Action<int> button, params int[] nums)
+	{
+		foreach (int num in nums) {
+			button(num);
+			Engine.RunUntilIdle();
+		}
 	}
 
 	/// <summary>Taps through the text shown and closes it.</summary>
 	protected void Close()
 	{
-		while (game.ui.tool.action.btn_tap.activeSelf) {
+		while (Shows(game.ui.tool.action.btn_tap)) {
 			Next();
 		}
 		Back();
@@ -63,7 +77,7 @@ public abstract class SceneTest<T> : EngineTest where T : GameManager
 			}
 			Assert.Equal(text, Text);
 		}
-		Assert.False(game.ui.tool.action.btn_tap.activeSelf);
+		Assert.False(Shows(game.ui.tool.action.btn_tap));
 	}
 
 	/// <summary>The clear: closing the clear text shows the clear, whose button leads on.</summary>

@@ -68,14 +68,6 @@ public class Stage02Tests : SceneTest<Manager02>
 
 public class Stage03Tests : SceneTest<Manager03>
 {
-	void Vines(params int[] nums)
-	{
-		foreach (int num in nums) {
-			game.InputNum(num);
-			Engine.RunUntilIdle();
-		}
-	}
-
 	[Fact]
 	public void PlaysThroughToStage04()
 	{
@@ -83,10 +75,10 @@ public class Stage03Tests : SceneTest<Manager03>
 		game.input_answer = "112234";
 		Close();
 
-		Vines(1, 1, 2, 2, 3, 3);
+		Press(game.InputNum, 1, 1, 2, 2, 3, 3);
 		Assert.Equal("什么也没发生…", Text);
 		Back();
-		Vines(1, 1, 2, 2, 3, 4);
+		Press(game.InputNum, 1, 1, 2, 2, 3, 4);
 		Assert.Equal("进行刺激，植物降下来了。", Text);
 		Assert.True(game.st03_carnivorous[0].GetComponent<Collider>().enabled);
 		Back();

@@ -41,16 +41,10 @@ public class Stage05Tests : SceneTest<Manager05>
 		game.st05_input.answer_text = new[] { "2580" };
 		Wire(game.st05_input, "clear", game.St05InputOk);
 		Wire(game.st05_input, "ng", game.St05InputNg);
-		foreach (int num in new[] { 2, 5, 8, 1 }) {
-			game.St05BtnInput(num);
-			Engine.RunUntilIdle();
-		}
+		Press(game.St05BtnInput, 2, 5, 8, 1);
 		Assert.Equal("什么也没有发生…好像弄错了", Text);
 		Back();
-		foreach (int num in new[] { 2, 5, 8, 0 }) {
-			game.St05BtnInput(num);
-			Engine.RunUntilIdle();
-		}
+		Press(game.St05BtnInput, 2, 5, 8, 0);
 		Read("缠绕着的藤蔓解开了。", "箱子打开了。");
 		Assert.True(game.st05_box[1].activeSelf);
 		Back();
@@ -122,13 +116,10 @@ public class Stage06Tests : SceneTest<Manager06>
 		game.st06_input.answer_text = new[] { "3141" };
 		Wire(game.st06_input, "clear", game.St06InputOk);
 		Wire(game.st06_input, "ng", game.St06InputNg);
-		foreach (int num in new[] { 3, 1, 4, 4, 3, 1, 4, 1 }) {
-			game.St06BtnInput(num);
-			Engine.RunUntilIdle();
-			if (num == 4 && Text == "什么也没有发生…好像弄错了") {
-				Back();
-			}
-		}
+		Press(game.St06BtnInput, 3, 1, 4, 4);
+		Assert.Equal("什么也没有发生…好像弄错了", Text);
+		Back();
+		Press(game.St06BtnInput, 3, 1, 4, 1);
 		Assert.Equal("箱子打开了。", Text);
 		Assert.True(game.st06_boxopen.activeSelf);
 		Back();
@@ -175,13 +166,10 @@ public class Stage07Tests : SceneTest<Manager07>
 		game.st07_input.answer_text = new[] { "524" };
 		Wire(game.st07_input, "clear", game.St07InputOk);
 		Wire(game.st07_input, "ng", game.St07InputNg);
-		foreach (int num in new[] { 5, 2, 5, 5, 2, 4 }) {
-			game.St07BtnInput(num);
-			Engine.RunUntilIdle();
-			if (Text == "什么也没有发生…好像弄错了") {
-				Back();
-			}
-		}
+		Press(game.St07BtnInput, 5, 2, 5);
+		Assert.Equal("什么也没有发生…好像弄错了", Text);
+		Back();
+		Press(game.St07BtnInput, 5, 2, 4);
 		Assert.Equal("好美的鳞片。\n这下仪式需要的东西就齐了。", Text);
 		Back();
 

@@ -56,11 +56,9 @@ public class TweenAlpha : UITweener
 	public float from = 1f;
 	public float to = 1f;
 
-	public float value { get; private set; } = 1f;
-
 	protected override void Sample(float f)
 	{
-		value = Mathf.Lerp(from, to, f);
+		float value = Mathf.Lerp(from, to, f);
 		var widget = gameObject.Existing(typeof(UIWidget)) as UIWidget;
 		var sprite = gameObject.Existing(typeof(SpriteRenderer)) as SpriteRenderer;
 		if (widget != null) {
@@ -79,11 +77,9 @@ public class TweenColor : UITweener
 	public Color from = Color.white;
 	public Color to = Color.white;
 
-	public Color value { get; private set; } = Color.white;
-
 	protected override void Sample(float f)
 	{
-		value = Color.Lerp(from, to, f);
+		Color value = Color.Lerp(from, to, f);
 		var widget = gameObject.Existing(typeof(UIWidget)) as UIWidget;
 		var sprite = gameObject.Existing(typeof(SpriteRenderer)) as SpriteRenderer;
 		if (widget != null) {

@@ -35,10 +35,8 @@ public class UILabel : UIWidget
 
 public class UIScrollView : MonoBehaviour
 {
-	public Vector3 position { get; private set; }
-
+	/// <summary>Nothing scrolls here, so there is no position to put back.</summary>
 	public void ResetPosition()
 	{
-		position = Vector3.zero;
 	}
 }

@@ -11,7 +11,7 @@ namespace UnityEngine
 
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public string tag { get { return gameObject.tag; } }
 
 		internal override bool destroyed { get { return gameObject == null || gameObject.is_destroyed; } }
 

@@ -6,11 +6,9 @@ namespace UnityEngine
 {
 	public class Renderer : Component
 	{
-		Material material = new Material();
-
 		public bool enabled { get; set; } = true;
 
-		public Material sharedMaterial { get { return material; } set { material = value; } }
+		public Material sharedMaterial { get; } = new Material();
 	}
 
 	public class SpriteRenderer : Renderer

@@ -52,11 +52,6 @@ namespace UnityEngine
 			return values.TryGetValue(key, out value) && value is string ? (string)value : default_value;
 		}
 
-		public static void SetFloat(string key, float value)
-		{
-			values[key] = value;
-		}
-
 		public static float GetFloat(string key, float default_value = 0)
 		{
 			object value;
