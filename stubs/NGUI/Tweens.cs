@@ -1,5 +1,6 @@
 // Stand-ins for NGUI's tweens: each really moves its object's alpha, color, position, rotation or
 // scale from `from` to `to` over `duration`, driven by the player loop. A tween starts idle.
+using System;
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
@@ -49,6 +50,19 @@ public abstract class UITweener : MonoBehaviour
 	}
 
 	protected abstract void Sample(float f);
+
+	/// <summary>Changes the color of the object's widget and sprite, where it has them.</summary>
+	protected void Paint(Func<Color, Color> change)
+	{
+		var widget = gameObject.Existing(typeof(UIWidget)) as UIWidget;
+		var sprite = gameObject.Existing(typeof(SpriteRenderer)) as SpriteRenderer;
+		if (widget != null) {
+			widget.color = change(widget.color);
+		}
+		if (sprite != null) {
+			sprite.color = change(sprite.color);
+		}
+	}
 }
 
 public class TweenAlpha : UITweener
@@ -59,16 +73,7 @@ public class TweenAlpha : UITweener
 	protected override void Sample(float f)
 	{
 		float value = Mathf.Lerp(from, to, f);
-		var widget = gameObject.Existing(typeof(UIWidget)) as UIWidget;
-		var sprite = gameObject.Existing(typeof(SpriteRenderer)) as SpriteRenderer;
-		if (widget != null) {
-			widget.alpha = value;
-		}
-		if (sprite != null) {
-			Color color = sprite.color;
-			color.a = value;
-			sprite.color = color;
-		}
+		Paint(color => new Color(color.r, color.g, color.b, value));
 	}
 }
 
@@ -80,14 +85,7 @@ public class TweenColor : UITweener
 	protected override void Sample(float f)
 	{
 		Color value = Color.Lerp(from, to, f);
-		var widget = gameObject.Existing(typeof(UIWidget)) as UIWidget;
-		var sprite = gameObject.Existing(typeof(SpriteRenderer)) as SpriteRenderer;
-		if (widget != null) {
-			widget.color = value;
-		}
-		if (sprite != null) {
-			sprite.color = value;
-		}
+		Paint(color => value);
 	}
 }
 

@@ -89,11 +89,6 @@ namespace UnityEngine
 		{
 			return x.GetHashCode() ^ y.GetHashCode() ^ z.GetHashCode();
 		}
-
-		public override string ToString()
-		{
-			return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z);
-		}
 	}
 
 	public struct Color
