@@ -147,6 +147,12 @@ public class GirlTalkTests : SceneTest<Manager02>
 		Assert.Equal("完全没有在意我。", Text);
 		Tap("Girl");
 		Assert.Equal("(…一直盯着我。\n是在警惕我吗？)", Text);
+		while (TextShown) {
+			Close();
+		}
+		GameEngine.stage_num = 1;	// Stage01 has no Talk row
+		Tap("Girl");
+		Assert.False(TextShown);
 	}
 }
 

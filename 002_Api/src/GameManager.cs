@@ -318,12 +318,16 @@ public abstract class GameManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The girl's talks are the Talk rows 0, 2, 4...; after the last she starts again.
+	/// The girl's talks are the Talk rows 0, 2, 4...; after the last she starts again. With no Talk
+	/// row she says nothing.
 	/// </summary>
 	void GirlTalk(){
 		TextRow row;
 		if(!FindRow(GameEngine.stage_num, "Talk", talk_num, out row)){
 			talk_num = 0;
+			if(!FindRow(GameEngine.stage_num, "Talk", 0, out row)){
+				return;
+			}
 		}
 		TextShow("Talk", talk_num);
 		talk_num += 2;
