@@ -9,8 +9,22 @@ using UnityEngine.SceneManagement;
 
 static class Program {
 
+	/// <summary>
+	/// Each scene's puzzle as its scene file wires it: script, field, puzzle type, right-answer
+	/// method, wrong-answer method.
+	/// </summary>
+	static readonly string[][] puzzles = {
+		new[] { "Manager02", "st02_input", "Gimmic_DragObject", "InputOk", "InputNg" },
+		new[] { "Manager05", "st05_input", "Gimmic_Tenkey", "St05InputOk", "St05InputNg" },
+		new[] { "Manager06", "st06_input", "Gimmic_Tenkey", "St06InputOk", "St06InputNg" },
+		new[] { "Manager07", "st07_input", "Gimmic_Tenkey", "St07InputOk", "St07InputNg" },
+		new[] { "Manager08", "st08_input", "Gimmic_DragObject01", "InputOk", "InputNg" },
+	};
+
 	static GameManager game;
+	static Quest_Keyboard puzzle;
 	static string shown;
+	static bool hint_open;
 
 	static int Main(string[] args){
 		GameEngine.SceneLoad(args.Length > 0 ? args[0] : "Opening");
@@ -49,7 +63,10 @@ static class Program {
 			return;
 		}
 		game = (GameManager)Engine.BuildScene(type);
+		game.ui.hint.obj.SetActive(false);	// the hint screen starts closed, as the scene has it
 		shown = null;
+		hint_open = false;
+		WirePuzzle();
 		RunOn(30f, true);
 	}
 
@@ -68,12 +85,38 @@ static class Program {
 		}
 	}
 
+	/// <summary>
+	/// The puzzle is the field's value, or for a GameObject field its component of the puzzle
+	/// type; its clear calls the right-answer method and its ng the wrong one.
+	/// </summary>
+	static void WirePuzzle(){
+		puzzle = null;
+		string[] row = Array.Find(puzzles, r => r[0] == game.GetType().Name);
+		if(row == null){
+			return;
+		}
+		object value = game.GetType().GetField(row[1]).GetValue(game);
+		Type puzzle_type = typeof(GameManager).Assembly.GetType(row[2]);
+		puzzle = (Quest_Keyboard)(value is GameObject ? ((GameObject)value).GetComponent(puzzle_type) : value);
+		foreach(int i in new[] { 3, 4 }){
+			MethodInfo method = game.GetType().GetMethod(row[i], Type.EmptyTypes);
+			var scene_event = (UnityEngine.Events.UnityEvent)typeof(Quest_Keyboard)
+				.GetField(i == 3 ? "clear" : "ng", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(puzzle);
+			scene_event.AddListener(() => method.Invoke(game, null));
+		}
+	}
+
 	static void Watch(){
 		string text = game != null && game.ui.tool.bottom.text_frame.activeSelf ? game.ui.text.label.text : null;
 		if(text != null && text != shown){
 			Console.WriteLine("> " + text.Replace("\n", "\n  "));
 		}
 		shown = text;
+		bool hint = game != null && game.ui.hint.obj.activeSelf;
+		if(hint && !hint_open){
+			Console.WriteLine("hint: " + game.ui.hint.hint_label.text.Replace("\n", "\n  "));
+		}
+		hint_open = hint;
 	}
 
 	/// <summary>Carries out one command; the reason it can't, or null.</summary>
@@ -124,8 +167,21 @@ static class Program {
 			}
 			RunOn(seconds, false);
 			return null;
+		case "answer":
+			if(puzzle == null){
+				return "this scene has no puzzle";
+			}
+			puzzle.answer_text = new[] { rest };
+			return null;
+		case "hide":
+			GameObject hidden = Engine.Find(rest);
+			if(hidden == null){
+				return "no object " + rest;
+			}
+			hidden.SetActive(false);
+			return null;
 		default:
-			return "unknown command " + word + " (tap, item, next, back, call, set, wait)";
+			return "unknown command " + word + " (tap, item, next, back, call, set, wait, answer, hide)";
 		}
 	}
 
