@@ -43,7 +43,7 @@ public class TranslationTests : EngineTest
 		Engine.Run(20.5f);
 		Assert.Equal("知らない言葉", Saved()["知らない言葉"]);
 
-		Assert.Equal("知らない言葉", new TLocalizationManager().StringDict["知らない言葉"]);
+		Assert.Equal("知らない言葉", new GameObject("again").AddComponent<TLocalizationManager>().StringDict["知らない言葉"]);
 	}
 
 	[Fact]

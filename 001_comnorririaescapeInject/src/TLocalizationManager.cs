@@ -11,14 +11,15 @@ namespace com.norriria.escapeInject
 		public Dictionary<string, string> StringDict = new Dictionary<string, string>();
 
 		/// <summary>
-		/// Field initializers run before the constructor body, so this path is already set when
-		/// LoadTSaveData runs.
+		/// Set in Awake, before LoadTSaveData runs: the engine gives no data path to a constructor
+		/// or field initializer.
 		/// </summary>
-		public string jsonWritePATH = Application.persistentDataPath + "//languageData.json";
+		public string jsonWritePATH;
 
 
-		public TLocalizationManager()
+		void Awake()
 		{
+			jsonWritePATH = Application.persistentDataPath + "//languageData.json";
 			LoadTSaveData();
 		}
 

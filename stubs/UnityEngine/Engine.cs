@@ -18,6 +18,7 @@ namespace UnityEngine
 		internal static int down_frame = -1;
 		internal static bool held;
 		internal static GameObject over;
+		internal static bool constructing;
 		static GameObject pressed;
 
 		/// <summary>True while a coroutine of the scene (not of an object kept across loads) waits.</summary>

@@ -72,7 +72,13 @@ namespace UnityEngine
 		/// </summary>
 		internal Component Attach(Type type)
 		{
-			var component = (Component)Activator.CreateInstance(type, true);
+			Engine.constructing = true;
+			Component component;
+			try {
+				component = (Component)Activator.CreateInstance(type, true);
+			} finally {
+				Engine.constructing = false;
+			}
 			component.gameObject = this;
 			components.Add(component);
 			if (blank) {

@@ -30,9 +30,18 @@ namespace UnityEngine
 	{
 		static string data_path = Path.Combine(Path.GetTempPath(), "escape_data");
 
-		/// <summary>A folder on this machine, made when asked for; a host or test may point it elsewhere.</summary>
+		/// <summary>
+		/// A folder on this machine, made when asked for; a host or test may point it elsewhere.
+		/// As in Unity, a component's constructor or field initializer may not ask for it.
+		/// </summary>
 		public static string persistentDataPath {
-			get { Directory.CreateDirectory(data_path); return data_path; }
+			get {
+				if (Engine.constructing) {
+					throw new InvalidOperationException("persistentDataPath can't be called from a MonoBehaviour constructor or field initializer; call it in Awake or Start");
+				}
+				Directory.CreateDirectory(data_path);
+				return data_path;
+			}
 			set { data_path = value; }
 		}
 	}
