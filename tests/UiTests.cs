@@ -1,5 +1,6 @@
 using Ad.Extension;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 public class UiTests : EngineTest
@@ -57,7 +58,7 @@ public class UiTests : EngineTest
 	}
 
 	[Fact]
-	public void HintAnswerStaysLockedUntilUnlocked()
+	public void HintAnswerStaysLockedUntilUnlockedAndStaysUnlockedAfterAReload()
 	{
 		GameEngine.stage_num = 3;
 		var hint = Scene<UI_Hint>();
@@ -82,7 +83,19 @@ public class UiTests : EngineTest
 		hint.TabChange("answer");
 		Assert.True(hint.answer_view.activeSelf);
 
+		SceneManager.LoadScene("Stage03");
+		hint = Scene<UI_Hint>();
 		hint.Init();
+		hint.TabChange("answer");
+		Assert.True(hint.answer_view.activeSelf);
+
+		GameEngine.stage_num = 4;
+		hint.TabChange("answer");
+		Assert.True(hint.movie_window.activeSelf);
+		AdInterstitial.RaiseMovieEvent("movie", MovieState.FINISH);
+		Assert.True(hint.answer_view.activeSelf);
+
+		GameEngine.stage_num = 5;
 		hint.TabChange("answer");
 		Assert.False(hint.answer_view.activeSelf);
 		hint.MovieAds();

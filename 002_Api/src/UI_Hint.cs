@@ -18,12 +18,19 @@ public class UI_Hint : MonoBehaviour {
 	string temp_answer;
 
 	public void Init(){
-		// Resets the unlock flag for the current stage before the ad handler is hooked, so each
-		// load starts with the answer locked.
+		// Resets the unlock flag for the current stage only in the editor, for debugging, so a
+		// player keeps an answer that an ad unlocked.
+#if UNITY_EDITOR
 		ResetHintFlag();
-		// The handler is added on every Init call and never removed here, so calling Init twice
-		// makes one finished ad run the unlock twice.
+#endif
+		// Removed before it is added, so calling Init twice hooks the handler once; OnDestroy
+		// unhooks it.
+		AdInterstitial.OnMovieEvent -= MovieAdsEvents;
 		AdInterstitial.OnMovieEvent += MovieAdsEvents;
+	}
+
+	void OnDestroy(){
+		AdInterstitial.OnMovieEvent -= MovieAdsEvents;
 	}
 
 	/// <summary>

@@ -1,6 +1,6 @@
 // Stand-in for Unity's player loop and pointer, stepped by a host: Awake when a component is
 // added, Start before its first Update, Update on enabled behaviours of active objects, then the
-// coroutines. The pointer is pressed on the object under the finger, moved, and released.
+// coroutines; OnDestroy when a scene load destroys an object. The pointer is pressed on the object under the finger, moved, and released.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -157,8 +157,9 @@ namespace UnityEngine
 
 		internal static void LoadScene()
 		{
-			foreach (GameObject obj in objects) {
+			foreach (GameObject obj in objects.ToArray()) {
 				if (!obj.kept) {
+					SendAll(obj, "OnDestroy");
 					obj.is_destroyed = true;
 				}
 			}

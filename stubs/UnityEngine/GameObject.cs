@@ -1,4 +1,5 @@
-// Stand-in for Unity's GameObject: holds components, can be switched on and off.
+// Stand-in for Unity's GameObject: holds components, can be switched on and off; as in Unity,
+// switching one that a scene load destroyed throws.
 // A blank object (one of a placeholder scene) makes any component asked of it on first request.
 using System;
 using System.Collections.Generic;
@@ -32,6 +33,9 @@ namespace UnityEngine
 
 		public void SetActive(bool value)
 		{
+			if (is_destroyed) {
+				throw new InvalidOperationException("The GameObject " + name + " has been destroyed but you are still trying to access it");
+			}
 			active = value;
 		}
 
