@@ -235,6 +235,11 @@ public class Manager05 : GameManager
 		st05_btn_input[num].GetComponent<Collider>().enabled = false;
 		yield return new WaitForSeconds(0.1f);
 		st05_btn_input[num].GetComponent<SpriteRenderer>().enabled = false;
+		// A key pressed just before the right code opened the box stays locked and adds no digit.
+		if(!st05_box[0].GetComponent<Collider>().enabled)
+		{
+			yield break;
+		}
 		st05_btn_input[num].GetComponent<Collider>().enabled = true;
 		// The digit reaches the keypad only after the press animation, so the keypad's Ok or Ng
 		// callback always fires after the button has reset.

@@ -45,7 +45,7 @@ public class ShakeScreen : MonoBehaviour
 
         tween.style = UITweener.Style.Once;
 
-        while (!tween.enabled)
+        while (tween.enabled)
         {
             yield return null;
         }
