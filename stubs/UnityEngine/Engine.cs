@@ -1,6 +1,7 @@
 // Stand-in for Unity's player loop and pointer, stepped by a host: Awake when a component is
 // added, Start before its first Update, Update on enabled behaviours of active objects, then the
-// coroutines; OnDestroy when a scene load destroys an object. The pointer is pressed on the object under the finger, moved, and released.
+// coroutines; OnDestroy when a scene load destroys an object. The pointer is pressed on the
+// object under the finger, moved, and released.
 using System;
 using System.Collections;
 using System.Collections.Generic;
