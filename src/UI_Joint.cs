@@ -11,10 +11,10 @@ public class UI_Joint : MonoBehaviour {
 
 	public void Init(){
 		// Tens digit, for example 47 gives 4; it is worked out but not assigned to a sprite.
-		int tmpV10 = GameEngine.stage_num / 10 % 10;
-		int tmpV01 = GameEngine.stage_num / 1 % 10;
+		int digit_10 = GameEngine.stage_num / 10 % 10;
+		int digit_01 = GameEngine.stage_num / 1 % 10;
 
 		// Builds sprite names such as "stage_number_07"; only the ones digit is shown.
-		st_num_01.spriteName = "stage_number_0" + tmpV01;
+		st_num_01.spriteName = "stage_number_0" + digit_01;
 	}
 }

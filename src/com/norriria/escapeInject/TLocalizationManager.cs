@@ -51,13 +51,13 @@ namespace com.norriria.escapeInject
 			if(File.Exists(jsonWritePATH))
 			{
 				Debug.LogWarning(string.Format("reading localization data from:{0}", jsonWritePATH));
-				string friendlistJsonData = "";
+				string jsonData = "";
 				StreamReader streamReader = File.OpenText(jsonWritePATH);
-				friendlistJsonData = streamReader.ReadToEnd();
+				jsonData = streamReader.ReadToEnd();
 				streamReader.Close();
 				// Replaces the whole dictionary with the file contents, dropping anything added
 				// before loading.
-				StringDict = JsonConvert.DeserializeObject<Dictionary<string, string>>(friendlistJsonData);
+				StringDict = JsonConvert.DeserializeObject<Dictionary<string, string>>(jsonData);
 			}
 		}
 
