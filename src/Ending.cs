@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 public class Ending : GameManager 
 {
@@ -24,8 +23,6 @@ public class Ending : GameManager
     public bool btn_limiter { get; set; }
 
     //---------------------------------------------------------------
-
-    static Dictionary<string, int> ane;
 
     protected override IEnumerator Start()
     {

@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using System.Collections.Generic;
 
 public class Manager01 : GameManager
 {
@@ -23,10 +22,6 @@ public class Manager01 : GameManager
     public GameObject sc01_flower;
 
     //---------------------------------------------------------------
-
-    static Dictionary<string, int> aox;
-
-    static Dictionary<string, int> aoy;
 
     protected override IEnumerator Start()
     {

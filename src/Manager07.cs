@@ -67,8 +67,7 @@ public class Manager07 : GameManager {
 		
 	public override void LocationEvent(int screen_num){
 		
-		int i = screen_num;
-		switch(i){
+		switch(screen_num){
 		default: break;}
 		
 	}

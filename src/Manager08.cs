@@ -60,8 +60,7 @@ public class Manager08 : GameManager {
 		
 	public override void LocationEvent(int screen_num){
 		
-		int i = screen_num;
-		switch(i){
+		switch(screen_num){
 		default: break;}
 		
 	}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 public class Opening : GameManager 
 {
@@ -10,8 +9,6 @@ public class Opening : GameManager
 
     public GameObject opening_hero;
     public GameObject opening_bba;
-
-    static Dictionary<string, int> ans;
 
     protected override IEnumerator Start()
     {

@@ -53,7 +53,7 @@ namespace com.norriria.escapeInject
 			{
 				Debug.LogWarning(text);
 				// Stored with itself as the value so translators can replace it later.
-				TLocalizationManager.Instance.AddItem(text.ToString(), text.ToString());
+				TLocalizationManager.Instance.AddItem(text, text);
 				if (UseDebugLabel)
 				{
 					return "Z"+text;
